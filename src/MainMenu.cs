@@ -1,5 +1,5 @@
 using UnityEngine;
-using setting = PlayerPrefs;
+using setting = UnityEngine.PlayerPrefs;
 using System;
 
 /// <summary>

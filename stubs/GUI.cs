@@ -1,0 +1,67 @@
+// Stand-in for the engine's immediate-mode GUI (UnityEngine), written from the callers in src/;
+// not the engine's own code. Nothing is drawn: each control is recorded for the host, and the
+// host's queued click or slider value is answered.
+using System.Collections.Generic;
+
+namespace UnityEngine
+{
+	public class Texture : Object { }
+	public class Texture2D : Texture { }
+	public class Font : Object { }
+
+	public class GUISkin : Object
+	{
+		public Font font;
+	}
+
+	public class GUIStyle
+	{
+		public static implicit operator GUIStyle(string name) { return new GUIStyle(); }
+	}
+
+	// One control of a GUI pass, as the host sees it.
+	public class GUIControl
+	{
+		public string kind, text;
+		public Rect rect;
+		public override string ToString() { return kind + " \"" + text + "\" " + rect; }
+	}
+
+	public static class GUI
+	{
+		static readonly GUISkin defaultSkin = new GUISkin { name = "default" };
+		static GUISkin current = defaultSkin;
+		internal static List<GUIControl> drawn = new List<GUIControl>();
+		internal static string click;
+		internal static float? slide;
+
+		public static GUISkin skin { get { return current; } set { current = value ?? defaultSkin; } }
+		public static Matrix4x4 matrix;
+		public static Color color;
+
+		static void Draw(string kind, string text, Rect position) { drawn.Add(new GUIControl { kind = kind, text = text, rect = position }); }
+
+		public static void Box(Rect position, string text) { Draw("Box", text, position); }
+		public static void Label(Rect position, string text) { Draw("Label", text, position); }
+
+		public static bool Button(Rect position, string text)
+		{
+			Draw("Button", text, position);
+			if (click != text) return false;
+			click = null;
+			return true;
+		}
+
+		public static bool Button(Rect position, Texture image) { return Button(position, image == null ? "" : image.name); }
+		public static bool Button(Rect position, string text, GUIStyle style) { return Button(position, text); }
+
+		public static float HorizontalSlider(Rect position, float value, float leftValue, float rightValue, GUIStyle slider, GUIStyle thumb)
+		{
+			Draw("Slider", "" + value, position);
+			if (slide == null) return value;
+			value = slide.Value;
+			slide = null;
+			return value;
+		}
+	}
+}
