@@ -64,6 +64,8 @@ public class Door : MonoBehaviour {
 				Player.SendMessage("enablePause", SendMessageOptions.DontRequireReceiver);
 				cameraMain.SendMessage("dungeonMusicPlay", SendMessageOptions.DontRequireReceiver);
 				flareParticle.SendMessage("hideFlare", SendMessageOptions.DontRequireReceiver);
+				// The door is passed: stop re-applying the open state, so the flare stays hidden.
+				enabled = false;
 	    	}
 		
 		}
@@ -77,7 +79,7 @@ public class Door : MonoBehaviour {
 		bool isEnable = true;
 		
 		// enableDoor is never reset, so after OpenDoor the trigger and flare are re-applied every
-		// frame.
+		// frame until the player goes through and OK disables the door.
 		if(enableDoor == isEnable)
 		{
 			transform.collider2D.isTrigger =  true;
