@@ -52,6 +52,7 @@ namespace UnityEngine
 		public static void Touch(GameObject a, GameObject b)
 		{
 			if (!a.activeInHierarchy || !b.activeInHierarchy) return;
+			StartNew();
 			foreach (Collider2D ca in a.components.OfType<Collider2D>().Where(c => c.enabled).ToList())
 				foreach (Collider2D cb in b.components.OfType<Collider2D>().Where(c => c.enabled).ToList())
 				{
@@ -81,11 +82,7 @@ namespace UnityEngine
 			Time.deltaTime = seconds * Time.timeScale;
 			time += Time.deltaTime;
 			Time.timeSinceLevelLoad += Time.deltaTime;
-			foreach (MonoBehaviour b in Behaviours().Where(b => !b.started && Runs(b)))
-			{
-				b.started = true;
-				Call(b, "Start", null, false);
-			}
+			StartNew();
 			Each("FixedUpdate");
 			foreach (Collider2D[] c in contacts.ToList())
 			{
@@ -112,6 +109,16 @@ namespace UnityEngine
 			destroys.Clear();
 			Input.keys.Clear();
 			if (pendingLevel != null) Load(pendingLevel);
+		}
+
+		// Start runs once, before the behaviour's first update or contact.
+		static void StartNew()
+		{
+			foreach (MonoBehaviour b in Behaviours().Where(b => !b.started && Runs(b)))
+			{
+				b.started = true;
+				Call(b, "Start", null, false);
+			}
 		}
 
 		static void Load(string name)

@@ -23,7 +23,8 @@ public abstract class Play : IDisposable
 	protected static GameObject Obj(string name) { return Engine.objects.First(o => o.name == name); }
 	protected static T Get<T>(string name) where T : Component { return Obj(name).GetComponent<T>(); }
 	protected static bool Shows(string text) { return Engine.screen.Any(c => c.text == text); }
-	protected static int Health { get { return Get<HealthBarScript>("Player").healthWidth; } }
+	protected static bool ShowsButton(string text) { return Engine.screen.Any(c => c.kind == "Button" && c.text == text); }
+	protected static string Scene { get { return Application.loadedLevelName; } }
 
 	public void Dispose()
 	{
