@@ -38,8 +38,8 @@ namespace UnityEngine
 
 	public struct Matrix4x4
 	{
-		public Vector3 scale;
-		public static Matrix4x4 TRS(Vector3 position, Quaternion rotation, Vector3 scale) { return new Matrix4x4 { scale = scale }; }
+		// Nothing is drawn, so the GUI's scale is not kept.
+		public static Matrix4x4 TRS(Vector3 position, Quaternion rotation, Vector3 scale) { return new Matrix4x4(); }
 	}
 
 	public struct Color

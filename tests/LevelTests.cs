@@ -23,6 +23,13 @@ public class LevelTests : Play
 		Run("click inventory", "click " + word, "click inventory");
 	}
 
+	static void Answer(string word)
+	{
+		Pick(word);
+		Drop(word);
+		Run("touch " + word + " Quest");
+	}
+
 	[Fact]
 	public void PlayerWalksJumpsFromTheGroundAndStopsOnMessages()
 	{
@@ -238,9 +245,7 @@ public class LevelTests : Play
 	public void TheKeyWordAnswersTheGate()
 	{
 		Start("Level 1");
-		Pick("WordA");
-		Drop("WordA");
-		Run("touch WordA Quest");
+		Answer("WordA");
 		Assert.Equal(100f, Score);
 		Assert.True(Shows("+100"));
 		Assert.Equal("benar", Get<SpriteRenderer>("Quest").sprite.name);
@@ -257,9 +262,7 @@ public class LevelTests : Play
 	{
 		Start("Level 1");
 		Run("touch Player Coin");
-		Pick("WordB");
-		Drop("WordB");
-		Run("touch WordB Quest");
+		Answer("WordB");
 		Assert.Equal(0f, Score);
 		Assert.True(Shows("-50"));
 		Assert.Equal("salah", Get<SpriteRenderer>("Quest").sprite.name);
@@ -293,9 +296,8 @@ public class LevelTests : Play
 	public void ARightAnswerEndsTheStageWithResultsAndSavesTheBest()
 	{
 		Start("Level 1");
-		Pick("WordA");
-		Drop("WordA");
-		Run("touch WordA Quest", "wait 1.9");
+		Answer("WordA");
+		Run("wait 1.9");
 		Assert.True(Obj("Player").activeSelf);
 		Run("wait 0.4");
 		Assert.False(Obj("Player").activeSelf);
@@ -315,9 +317,8 @@ public class LevelTests : Play
 	{
 		Start("Level 1");
 		Get<TimeUp>("Player").menit1 = bonus;
-		Pick("WordA");
-		Drop("WordA");
-		Run("touch WordA Quest", "wait 2.5");
+		Answer("WordA");
+		Run("wait 2.5");
 		Assert.Equal(stars, PlayerPrefs.GetString("Rank 1"));
 		Assert.True(Shows("" + (100 + bonus)));
 	}
@@ -327,9 +328,8 @@ public class LevelTests : Play
 	{
 		Start("Level 1");
 		PlayerPrefs.SetFloat("High Score 1", 1000);
-		Pick("WordA");
-		Drop("WordA");
-		Run("touch WordA Quest", "wait 2.5");
+		Answer("WordA");
+		Run("wait 2.5");
 		Assert.True(Shows("600") && Shows("1000"));
 		Assert.False(Shows("new"));
 		Assert.Equal(1000f, PlayerPrefs.GetFloat("High Score 1"));
@@ -344,9 +344,8 @@ public class LevelTests : Play
 	{
 		Start("Level 1");
 		Get<TimeUp>("Player").CountUpSeconds = countUpSeconds;
-		Pick("WordA");
-		Drop("WordA");
-		Run("touch WordA Quest", "wait 2.5");
+		Answer("WordA");
+		Run("wait 2.5");
 		Assert.True(Shows(timeAndBonus));
 	}
 
