@@ -81,12 +81,12 @@ public class LevelTests : Play
 		Assert.True(Shows("ouch!"));
 		Assert.Equal("praDead", Get<SpriteRenderer>("Player").sprite.name);
 		Run("wait 1.9");
-		Assert.False(Obj("Player").activeSelf);
+		Assert.False(Obj("Player").activeInHierarchy);
 		Assert.Equal("dead", Get<SpriteRenderer>("Player").sprite.name);
 		Assert.True(Shows("game over"));
 		Run("click Ulangi");
 		Assert.Equal("Level 1", Scene);
-		Assert.True(Obj("Player").activeSelf);
+		Assert.True(Obj("Player").activeInHierarchy);
 		Run("wait 0.1");
 		Assert.False(Shows("game over"));
 	}
@@ -162,9 +162,9 @@ public class LevelTests : Play
 		Assert.True(Get<Rigidbody2D>("BreakGround").isKinematic);
 		Run("wait 0.1");
 		Assert.False(Get<Rigidbody2D>("BreakGround").isKinematic);
-		Assert.True(Obj("BreakGround").activeSelf);
+		Assert.True(Obj("BreakGround").activeInHierarchy);
 		Run("wait 0.2");
-		Assert.False(Obj("BreakGround").activeSelf);
+		Assert.False(Obj("BreakGround").activeInHierarchy);
 	}
 
 	[Fact]
@@ -249,12 +249,12 @@ public class LevelTests : Play
 		Assert.Equal(100f, Score);
 		Assert.True(Shows("+100"));
 		Assert.Equal("benar", Get<SpriteRenderer>("Quest").sprite.name);
-		Assert.False(Obj("WordA").activeSelf);
-		Assert.False(Obj("Sign").activeSelf);
+		Assert.False(Obj("WordA").activeInHierarchy);
+		Assert.False(Obj("Sign").activeInHierarchy);
 		Run("wait 1.3");
-		Assert.True(Obj("Quest").activeSelf);
+		Assert.True(Obj("Quest").activeInHierarchy);
 		Run("wait 0.2");
-		Assert.False(Obj("Quest").activeSelf);
+		Assert.False(Obj("Quest").activeInHierarchy);
 	}
 
 	[Fact]
@@ -269,7 +269,7 @@ public class LevelTests : Play
 		Assert.Equal("wrong", Clip("Player"));
 		Run("wait 2.5");
 		Assert.Equal("gate", Get<SpriteRenderer>("Quest").sprite.name);
-		Assert.True(Obj("Quest").activeSelf);
+		Assert.True(Obj("Quest").activeInHierarchy);
 	}
 
 	[Fact]
@@ -298,9 +298,9 @@ public class LevelTests : Play
 		Start("Level 1");
 		Answer("WordA");
 		Run("wait 1.9");
-		Assert.True(Obj("Player").activeSelf);
+		Assert.True(Obj("Player").activeInHierarchy);
 		Run("wait 0.4");
-		Assert.False(Obj("Player").activeSelf);
+		Assert.False(Obj("Player").activeInHierarchy);
 		Assert.True(Shows("100") && Shows("0:03           500") && Shows("600") && Shows("new") && Shows("★ ★   "));
 		Assert.Equal(600f, PlayerPrefs.GetFloat("High Score 1"));
 		Assert.Equal("★ ★   ", PlayerPrefs.GetString("Rank 1"));
@@ -482,12 +482,12 @@ public class LevelTests : Play
 		Assert.Equal(2f, Get<Rigidbody2D>("Trap").velocity.x, 3);
 		Run("wait 2");
 		Assert.Equal(3f, Get<Rigidbody2D>("Trap").velocity.x, 3);
-		Assert.False(Obj("TrapFlare").activeSelf);
+		Assert.False(Obj("TrapFlare").activeInHierarchy);
 		Run("wait 2");
 		Assert.Equal("trapEnd", Get<SpriteRenderer>("Trap").sprite.name);
-		Assert.True(Obj("TrapFlare").activeSelf);
+		Assert.True(Obj("TrapFlare").activeInHierarchy);
 		Run("wait 4");
-		Assert.False(Obj("TrapFlare").activeSelf);
+		Assert.False(Obj("TrapFlare").activeInHierarchy);
 	}
 
 	[Fact]
