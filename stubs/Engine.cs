@@ -101,11 +101,8 @@ namespace UnityEngine
 			screen = GUI.drawn;
 			GUI.click = null;
 			GUI.slide = null;
-			foreach (Object d in destroys.ToList())
-			{
-				if (d is GameObject g) foreach (GameObject o in g.WithChildren().ToList()) { o.active = false; StopRoutines(o); objects.Remove(o); }
-				if (d is Component component) component.gameObject.components.Remove(component);
-			}
+			foreach (GameObject g in destroys.OfType<GameObject>().ToList())
+				foreach (GameObject o in g.WithChildren().ToList()) { o.active = false; StopRoutines(o); objects.Remove(o); }
 			destroys.Clear();
 			Input.keys.Clear();
 			if (pendingLevel != null) Load(pendingLevel);
