@@ -28,8 +28,16 @@ public static class Host
 		Engine.Frame(0);
 	}
 
-	// Runs one command: wait, click, slide, touch, part, axis, key or show.
+	// Runs one command; when it ends in a newly loaded scene, one pass of no time draws that scene's screen.
 	public static void Run(string line)
+	{
+		int loads = Engine.levelsLoaded;
+		Command(line);
+		if (Engine.levelsLoaded != loads) Engine.Frame(0);
+	}
+
+	// One command: wait, click, slide, touch, part, axis, key or show.
+	static void Command(string line)
 	{
 		string[] words = line.Trim().Split(' ', 2);
 		string rest = words.Length > 1 ? words[1] : "";

@@ -49,6 +49,9 @@ public static class Scenes
 		MenuScript menu = Make("Leveling", typeof(MenuScript)).GetComponent<MenuScript>();
 		menu.btnTexture = Asset<Texture2D>("next");
 		menu.btnTexture2 = Asset<Texture2D>("back");
+		menu.startSkin = Asset<GUISkin>("open");
+		menu.menuSkin = Asset<GUISkin>("played");
+		menu.ButtOff = Asset<GUISkin>("locked");
 	}
 
 	static void Level(int n)

@@ -17,6 +17,7 @@ namespace UnityEngine
 		public static readonly List<string> log = new List<string>();
 		public static List<GUIControl> screen = new List<GUIControl>();
 		public static bool quit;
+		public static int levelsLoaded;
 
 		internal static readonly List<Coroutine> routines = new List<Coroutine>();
 		internal static readonly List<Object> destroys = new List<Object>();
@@ -123,6 +124,7 @@ namespace UnityEngine
 			foreach (GameObject o in objects) o.active = false;
 			objects.Clear(); routines.Clear(); contacts.Clear();
 			pendingLevel = null;
+			levelsLoaded++;
 			Application.loadedLevelName = name;
 			Time.timeSinceLevelLoad = 0;
 			scenes[name]();

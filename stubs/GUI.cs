@@ -1,6 +1,7 @@
 // Stand-in for the engine's immediate-mode GUI (UnityEngine), written from the callers in src/;
 // not the engine's own code. Nothing is drawn: each control is recorded for the host, and the
-// host's queued click or slider value is answered.
+// host's queued click or slider value is answered; each control keeps the name of the skin it was
+// drawn with, unless that is the default skin.
 using System.Collections.Generic;
 
 namespace UnityEngine
@@ -22,9 +23,9 @@ namespace UnityEngine
 	// One control of a GUI pass, as the host sees it.
 	public class GUIControl
 	{
-		public string kind, text;
+		public string kind, text, skin;
 		public Rect rect;
-		public override string ToString() { return kind + " \"" + text + "\" " + rect; }
+		public override string ToString() { return kind + " \"" + text + "\" " + rect + (skin == null ? "" : " " + skin); }
 	}
 
 	public static class GUI
@@ -39,7 +40,7 @@ namespace UnityEngine
 		public static Matrix4x4 matrix;
 		public static Color color;
 
-		static void Draw(string kind, string text, Rect position) { drawn.Add(new GUIControl { kind = kind, text = text, rect = position }); }
+		static void Draw(string kind, string text, Rect position) { drawn.Add(new GUIControl { kind = kind, text = text, rect = position, skin = current == defaultSkin ? null : current.name }); }
 
 		public static void Box(Rect position, string text) { Draw("Box", text, position); }
 		public static void Label(Rect position, string text) { Draw("Label", text, position); }
@@ -57,10 +58,9 @@ namespace UnityEngine
 
 		public static float HorizontalSlider(Rect position, float value, float leftValue, float rightValue, GUIStyle slider, GUIStyle thumb)
 		{
-			Draw("Slider", "" + value, position);
-			if (slide == null) return value;
-			value = slide.Value;
+			if (slide != null) value = slide.Value;
 			slide = null;
+			Draw("Slider", "" + value, position);
 			return value;
 		}
 	}

@@ -87,7 +87,6 @@ public class LevelTests : Play
 		Run("click Ulangi");
 		Assert.Equal("Level 1", Scene);
 		Assert.True(Obj("Player").activeInHierarchy);
-		Run("wait 0.1");
 		Assert.False(Shows("game over"));
 	}
 
@@ -306,6 +305,7 @@ public class LevelTests : Play
 		Assert.Equal("★ ★   ", PlayerPrefs.GetString("Rank 1"));
 		Run("click \" \"");
 		Assert.Equal("Leveling", Scene);
+		Assert.Equal("played", SkinOf("Level 1"));
 	}
 
 	[Theory]
@@ -379,8 +379,10 @@ public class LevelTests : Play
 		Assert.Equal(0f, Time.timeScale);
 		Assert.False(Get<SpriteRenderer>("Player").enabled);
 		Assert.True(Shows("Ulangi") && Shows("Menu"));
-		Run("click inventory", "slide 0.2", "wait 0.1");
+		Run("click inventory", "slide 0.2");
+		Assert.Contains(Engine.screen, c => c.kind == "Slider" && c.text == "0.2");
 		Assert.False(ShowsButton("WordA"));
+		Run("wait 0.1");
 		Assert.Equal(0.2f, AudioListener.volume);
 		Run("click pause", "wait 0.1");
 		Assert.Equal(1f, Time.timeScale);
@@ -405,7 +407,6 @@ public class LevelTests : Play
 		Assert.True(Shows("Ulangi"));
 		Run("click Ulangi");
 		Assert.Equal(0f, Time.timeSinceLevelLoad);
-		Run("wait 0.1");
 		Assert.False(Shows("Ulangi"));
 	}
 

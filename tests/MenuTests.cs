@@ -117,6 +117,8 @@ public class MenuTests : Play
 		Start("Menu");
 		Run("click Main");
 		Assert.Equal("Leveling", Scene);
+		Assert.True(ShowsButton("Level 1"));
+		Assert.False(Shows("Main"));
 	}
 
 	[Fact]
@@ -125,6 +127,8 @@ public class MenuTests : Play
 		Start("Leveling");
 		Run("click Level 2");
 		Assert.Equal("Leveling", Scene);
+		Assert.Equal("open", SkinOf("Level 1"));
+		Assert.Equal("locked", SkinOf("Level 2"));
 		Run("click back");
 		Assert.Equal("Menu", Scene);
 		Start("Leveling");
@@ -140,6 +144,8 @@ public class MenuTests : Play
 		PlayerPrefs.SetString("Rank 1", "★ ★   ");
 		Run("wait 0.1");
 		Assert.Contains(Engine.screen, c => c.kind == "Label" && c.text == "★ ★   ");
+		Assert.Equal("played", SkinOf("Level 1"));
+		Assert.Equal("open", SkinOf("Level 2"));
 		Run("click Level 2");
 		Assert.Equal("Level 2", Scene);
 	}

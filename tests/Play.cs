@@ -24,6 +24,7 @@ public abstract class Play : IDisposable
 	protected static T Get<T>(string name) where T : Component { return Obj(name).GetComponent<T>(); }
 	protected static bool Shows(string text) { return Engine.screen.Any(c => c.text == text); }
 	protected static bool ShowsButton(string text) { return Engine.screen.Any(c => c.kind == "Button" && c.text == text); }
+	protected static string SkinOf(string button) { return Engine.screen.Last(c => c.kind == "Button" && c.text == button).skin; }
 	protected static string Scene { get { return Application.loadedLevelName; } }
 
 	public void Dispose()
