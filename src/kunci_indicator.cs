@@ -30,8 +30,8 @@ public class kunci_indicator : MonoBehaviour
 				if(showEffect== by)
 				{
 				Vector3 point = Camera.main.camera.WorldToScreenPoint(PointPosition);
-				// The alpha falls from 1 when GetHitEffect is 50 to 0 when it is 57. At 30 units
-				// per second that takes about 1.9 s, but effectClose hides the label after 1 s,
+				// The alpha falls from 1 when GetHitEffect is 50 to 0 when it is 57. Each popup
+				// starts it at 0, and at 30 units per second effectClose hides the label after 1 s,
 				// while it is still fully opaque.
 				GetHitEffect +=Time.deltaTime*30 ;
 		
@@ -42,7 +42,7 @@ public class kunci_indicator : MonoBehaviour
 				GUI.Label(new Rect((float)((point.x) +10) ,(float)targY,(float)120,(float)120), comText);
 				
 				// A new coroutine starts every GUI call while the effect is shown. The first one
-				// to finish hides the label.
+				// to finish hides the label; a new popup stops those left from the last one.
 				StartCoroutine(effectClose());
 				
 				}
@@ -61,6 +61,8 @@ public class kunci_indicator : MonoBehaviour
 	       // The integer Random.Range(-1,1) gives only -1 or 0, so the offset is never +1.
 	       PointPosition=transform.position + new Vector3(Random.Range(-1,1),0,Random.Range(-1,1));
 						targY = Screen.height/2;
+						GetHitEffect = 0;
+						StopAllCoroutines();
 						showEffect=true;
 	       
 	    }
@@ -74,6 +76,8 @@ public class kunci_indicator : MonoBehaviour
 		
 						PointPosition=transform.position + new Vector3(Random.Range(-1,1),0,Random.Range(-1,1));
 						targY = Screen.height/2;
+						GetHitEffect = 0;
+						StopAllCoroutines();
 						showEffect=true;
 		  }
 		}

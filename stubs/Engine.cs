@@ -98,6 +98,7 @@ namespace UnityEngine
 			foreach (GameObject o in objects.Where(o => o.activeInHierarchy && o.rigidbody2D != null && !o.rigidbody2D.isKinematic))
 				o.transform.position = o.transform.position + (Vector3)(o.rigidbody2D.velocity * Time.deltaTime);
 			GUI.drawn = new List<GUIControl>();
+			GUI.color = new Color(1, 1, 1, 1);
 			Each("OnGUI");
 			screen = GUI.drawn;
 			GUI.click = null;

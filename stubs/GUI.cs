@@ -1,7 +1,8 @@
 // Stand-in for the engine's immediate-mode GUI (UnityEngine), written from the callers in src/;
 // not the engine's own code. Nothing is drawn: each control is recorded for the host, and the
 // host's queued click or slider value is answered; each control keeps the name of the skin it was
-// drawn with, unless that is the default skin.
+// drawn with, unless that is the default skin, and the GUI.color it was drawn with (white at the
+// start of each pass).
 using System.Collections.Generic;
 
 namespace UnityEngine
@@ -25,7 +26,8 @@ namespace UnityEngine
 	{
 		public string kind, text, skin;
 		public Rect rect;
-		public override string ToString() { return kind + " \"" + text + "\" " + rect + (skin == null ? "" : " " + skin); }
+		public Color color;
+		public override string ToString() { return kind + " \"" + text + "\" " + rect + (skin == null ? "" : " " + skin) + (color.a < 1 ? " alpha " + color.a : ""); }
 	}
 
 	public static class GUI
@@ -40,7 +42,7 @@ namespace UnityEngine
 		public static Matrix4x4 matrix;
 		public static Color color;
 
-		static void Draw(string kind, string text, Rect position) { drawn.Add(new GUIControl { kind = kind, text = text, rect = position, skin = current == defaultSkin ? null : current.name }); }
+		static void Draw(string kind, string text, Rect position) { drawn.Add(new GUIControl { kind = kind, text = text, rect = position, color = GUI.color, skin = current == defaultSkin ? null : current.name }); }
 
 		public static void Box(Rect position, string text) { Draw("Box", text, position); }
 		public static void Label(Rect position, string text) { Draw("Label", text, position); }

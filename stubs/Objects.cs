@@ -190,6 +190,11 @@ namespace UnityEngine
 			return c;
 		}
 
+		public void StopAllCoroutines()
+		{
+			foreach (Coroutine c in Engine.routines.Where(c => c.owner == this)) c.dead = true;
+		}
+
 		public static void print(object message) { Debug.Log(message); }
 	}
 

@@ -185,6 +185,12 @@ public class LevelTests : Play
 		Assert.True(Shows("WordA"));
 		Run("wait 0.1");
 		Assert.False(Shows("WordA"));
+		// picked up again, the indicator starts opaque again
+		Run("wait 1");
+		Drop("WordA");
+		Pick("WordA");
+		Run("wait 0.6");
+		Assert.Contains(Engine.screen, c => c.kind == "Label" && c.text == "WordA" && c.color.a >= 1);
 	}
 
 	[Fact]
