@@ -11,11 +11,13 @@ public class EnemyShocking : MonoBehaviour {
 		
 		if(animEnemy == isEnable)
 		(GetComponent(typeof(Animator)) as Animator).enabled = true;
+		else
+		(GetComponent(typeof(Animator)) as Animator).enabled = false;
 	}
 
 	
 	/// <summary>
-	/// Update never disables the Animator, so it stays on after this 2 s window ends.
+	/// Update turns the Animator on for this 2 s window and off after it.
 	/// </summary>
 	public IEnumerator OnTriggerEnter2D(Collider2D theCollider)
 	{
