@@ -110,16 +110,16 @@ public class FinishedGame : MonoBehaviour {
 			totalScoreText = "" + totalScore;
 		
 			
-			// Bands expect 0 < range1 < range2 < range3. A total of 0 or less, or above range3,
-			// leaves rank unchanged, and it starts empty. Example with 500/1000/1500: a total of
-			// 850 gets two stars.
+			// Bands expect 0 < range1 < range2 < range3; a total above range3 still gets three
+			// stars. A total of 0 or less leaves rank unchanged, and it starts empty. Example
+			// with 500/1000/1500: a total of 850 gets two stars.
 			if(totalScore <= range1 && totalScore > 0 )
 			rank = "★    ";
 		
 			if(totalScore <= range2 && totalScore > range1 )
 			rank =  "★ ★   ";
 		
-			if(totalScore <= range3 && totalScore > range2 )
+			if(totalScore > range2 )
 			rank = "★ ★ ★";
 			
 		

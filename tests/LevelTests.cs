@@ -318,7 +318,6 @@ public class LevelTests : Play
 	[InlineData(100, "★    ")]
 	[InlineData(450, "★ ★   ")]
 	[InlineData(800, "★ ★ ★")]
-	[InlineData(1000, "")]
 	public void StarsFollowTheTotalsBands(float bonus, string stars)
 	{
 		Start("Level 1");
