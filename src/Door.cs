@@ -29,9 +29,8 @@ public class Door : MonoBehaviour {
 		bool isEnable = true; 
 		
 		GUI.skin = doorSkin;
-		// Scale from the 1280x800 layout to the screen, e.g. 1920 / 1280 = 1.5; the unary plus
-		// does not change the division.
-		float rx = Screen.width /  + native_width;
+		// Scale from the 1280x800 layout to the screen, e.g. 1920 / 1280 = 1.5.
+		float rx = Screen.width / native_width;
 		float ry = Screen.height / native_height;
 		
 		

@@ -133,7 +133,7 @@ public class FinishedGame : MonoBehaviour {
 	{
 		bool enabled1 = true;
 		GUI.skin = finishedSkin;
-		float rx = Screen.width /  + native_width;
+		float rx = Screen.width / native_width;
 		float ry = Screen.height / native_height;
 		
 		GUI.matrix = Matrix4x4.TRS (new Vector3(0,0,0), Quaternion.identity, new Vector3(rx,ry,1));

@@ -37,7 +37,7 @@ public class GuiControl : MonoBehaviour {
 		if(kontrol == enable)
 		{
 			GUI.skin = controllSkin;
-			float rx = Screen.width /  + native_width;
+			float rx = Screen.width / native_width;
 			float ry = Screen.height / native_height;
 		
 		
