@@ -26,7 +26,6 @@ public class Door : MonoBehaviour {
 	
 	public void OnGUI ()
 	{
-		bool isEnable = true; 
 		
 		GUI.skin = doorSkin;
 		// Scale from the 1280x800 layout to the screen, e.g. 1920 / 1280 = 1.5.
@@ -41,7 +40,7 @@ public class Door : MonoBehaviour {
 		
 		// While the prompt is up, these messages are re-sent every GUI pass, so the player stays
 		// frozen until OK is pressed.
-		if(showGUI == isEnable)
+		if(showGUI)
 		{
 			Player.SendMessage("disableInv", SendMessageOptions.DontRequireReceiver);
 			Player.GetComponent("PlayerCharacter").SendMessage("noMotion", SendMessageOptions.DontRequireReceiver);
@@ -75,11 +74,10 @@ public class Door : MonoBehaviour {
 
 	public void Update ()
 	{
-		bool isEnable = true;
 		
 		// enableDoor is never reset, so after OpenDoor the trigger and flare are re-applied every
 		// frame until the player goes through and OK disables the door.
-		if(enableDoor == isEnable)
+		if(enableDoor)
 		{
 			transform.collider2D.isTrigger =  true;
 			flareParticle.SendMessage("showFlare", SendMessageOptions.DontRequireReceiver);

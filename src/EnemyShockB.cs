@@ -17,7 +17,6 @@ public class EnemyShockB : MonoBehaviour {
 	/// Unity runs this handler as a coroutine, so the wait below delays only this object.
 	/// </summary>
 	public  IEnumerator  OnTriggerEnter2D (Collider2D theCollider){
-		bool enabled = true;
 		
 		if(theCollider.tag == "Player")
 		{
@@ -28,7 +27,7 @@ public class EnemyShockB : MonoBehaviour {
 			// With the collider off, no further trigger events fire, so the sequence runs once.
 			gameObject.collider2D.enabled = false;
 			
-			if(moveEnabled == enabled)
+			if(moveEnabled)
 		StartCoroutine(moveRight()); 
 
 			if (!moveEnabled)

@@ -7,9 +7,8 @@ public class EnemyShocking : MonoBehaviour {
 
 	public void Update ()
 	{
-		bool isEnable = true;
 		
-		if(animEnemy == isEnable)
+		if(animEnemy)
 		(GetComponent(typeof(Animator)) as Animator).enabled = true;
 		else
 		(GetComponent(typeof(Animator)) as Animator).enabled = false;

@@ -62,12 +62,11 @@ public class FinishedGame : MonoBehaviour {
 	public string rankPref = "";
 	
 	public void Start (){
-		bool enable = true;
 		
 		// The best score is stored as a float and truncated to int here, e.g. 849.7 becomes 849.
 		bestScore = (int)PlayerPrefs.GetFloat(highScorePref);
 		
-		if(stageMusicIsPlaying == enable)
+		if(stageMusicIsPlaying)
 			{
 			audio.clip = stageMusic;
 			audio.volume = 0.8f;
@@ -79,7 +78,6 @@ public class FinishedGame : MonoBehaviour {
 	}
 	
 	public void Update (){
-		bool enable = true;
 		// This check runs every frame. The rank saved is the one from the previous frame, because
 		// rank is computed further down.
 		if(totalScore > PlayerPrefs.GetFloat(highScorePref))
@@ -91,7 +89,7 @@ public class FinishedGame : MonoBehaviour {
 			Debug.Log("best score is:" + bestScore);
 		}
 		
-		if(showResult == enable)
+		if(showResult)
         {    
 			// Called every frame while results show.
 			deactivePlayer();
@@ -131,14 +129,13 @@ public class FinishedGame : MonoBehaviour {
 	
 	public void OnGUI ()
 	{
-		bool enabled1 = true;
 		GUI.skin = finishedSkin;
 		float rx = Screen.width / native_width;
 		float ry = Screen.height / native_height;
 		
 		GUI.matrix = Matrix4x4.TRS (new Vector3(0,0,0), Quaternion.identity, new Vector3(rx,ry,1));
 		
-		if(showResult == enabled1)
+		if(showResult)
         {
 			
 			// Width and height include the margins, e.g. 10 + 266 = 276 wide with the defaults.
@@ -224,11 +221,10 @@ public class FinishedGame : MonoBehaviour {
 	
 	public void endingMusicPlay()
 	{
-		bool enable = true;
 		endMusicIsPlaying = true;
 		Debug.Log ("end music is playing");
 	
-	if(endMusicIsPlaying == enable && stageMusicIsPlaying == enable)
+	if(endMusicIsPlaying && stageMusicIsPlaying)
 		{
 			audio.clip = countMusic;
 			audio.loop = true;
@@ -239,11 +235,10 @@ public class FinishedGame : MonoBehaviour {
 		
 	public void deadMusicPlay()
 	{
-		bool enable = true;
 		endMusicIsPlaying = true;
 		Debug.Log ("end music is playing");
 	
-		if(endMusicIsPlaying == enable && stageMusicIsPlaying == enable)
+		if(endMusicIsPlaying && stageMusicIsPlaying)
 		{
 			audio.clip = deadMusic;
 			audio.volume = 0.8f;

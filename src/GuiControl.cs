@@ -32,9 +32,8 @@ public class GuiControl : MonoBehaviour {
 	
 	public void OnGUI ()
 	{
-		bool enable = true;
 		
-		if(kontrol == enable)
+		if(kontrol)
 		{
 			GUI.skin = controllSkin;
 			float rx = Screen.width / native_width;

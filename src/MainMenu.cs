@@ -119,9 +119,6 @@ public class MainMenu : MonoBehaviour {
 	}
 	void OnGUI () {
 
-		// Constant true, used as the comparison value for every screen flag below.
-		var ignoreWarning = true;
-
 		// Scales the design layout of native_width by native_height to the real screen. For
 		// example, 1920x1200 gives rx = ry = 1.5, so a button at x=405 draws at 607.5. Every Rect
 		// below is in design pixels.
@@ -133,7 +130,7 @@ public class MainMenu : MonoBehaviour {
 
 
 		//Menu 1
-		if(page1 == ignoreWarning)
+		if(page1)
 		{
 
 			GUI.skin = netralSkin;
@@ -168,7 +165,7 @@ public class MainMenu : MonoBehaviour {
 
 
 		//Menu Page 2
-		if(page2 == ignoreWarning)
+		if(page2)
 		{
 			GUI.skin = netralSkin;
 
@@ -190,7 +187,7 @@ public class MainMenu : MonoBehaviour {
 		}
 
 		//Menu 1
-		if(page1 == ignoreWarning)
+		if(page1)
 		{
 			GUI.skin = menuSkin;
 			//Button 1 : Main
@@ -211,7 +208,7 @@ public class MainMenu : MonoBehaviour {
 		}
 
 		//Menu 2
-		if(page2 == ignoreWarning)
+		if(page2)
 		{
 			GUI.skin = menuSkin;
 
@@ -239,7 +236,7 @@ public class MainMenu : MonoBehaviour {
 
 
 
-		 if(showHow == ignoreWarning)
+		 if(showHow)
 		 {
 		 	GUI.skin = howtoSkin;
 		 	GUI.Box(new Rect(10,10,10,10),"");
@@ -249,7 +246,7 @@ public class MainMenu : MonoBehaviour {
 		 		showHow = false;
 		 	}
 		 }
-		if(showHow2 == ignoreWarning)
+		if(showHow2)
 		{
 			GUI.skin = howtoSkin2;
 			GUI.Box(new Rect(10,10,10,10),"");
@@ -260,7 +257,7 @@ public class MainMenu : MonoBehaviour {
 				showHow2 = false;
 			}
 		}
-		if(showHow3 == ignoreWarning)
+		if(showHow3)
 		{
 			GUI.skin = howtoSkin3;
 			GUI.Box(new Rect(10,10,10,10),"");
@@ -273,7 +270,7 @@ public class MainMenu : MonoBehaviour {
 			}
 		}
 		//Volume control
-		if(showVol == ignoreWarning)
+		if(showVol)
 		{
 			GUI.skin = volumeSkin;
 			hSliderValue = GUI.HorizontalSlider(new Rect(MarginLeft0,MarginTop0,MarginLeft0+Width0,MarginTop0+Height0), hSliderValue, 0.0f, 1.0f,"horizontalslider", "horizontalsliderthumb");
@@ -296,7 +293,7 @@ public class MainMenu : MonoBehaviour {
 				showVol = false;
 			}
 		}
-		if(showWarningDelete == ignoreWarning)
+		if(showWarningDelete)
 		{
 			GUI.skin = warningSkin;
 			GUI.Box(new Rect(10,10,10,10),"Kembalikan Game ke \npengaturan awal ?");
@@ -329,7 +326,7 @@ public class MainMenu : MonoBehaviour {
 
 		// This block clears the page flags every frame while shown. Cancel restores page 1
 		// whichever page the exit was opened from.
-		if(exitGame == ignoreWarning)
+		if(exitGame)
 		{
 			page1 = false;
 			page2 = false;
@@ -350,7 +347,7 @@ public class MainMenu : MonoBehaviour {
 			}
 		}
 
-		if(about == ignoreWarning)
+		if(about)
 		{
 			GUI.skin = howtoSkin;
 			GUI.Label (new Rect(10,10,10,10), "");

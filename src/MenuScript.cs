@@ -157,9 +157,6 @@ public class MenuScript : MonoBehaviour {
 	
 	void OnGUI () {
 		
-		// Compared against each page flag below, so exactly one of page1, page2 or page3 being
-		// true decides which page's buttons are drawn.
-		bool active = true;			
 		// This skin is applied first, so the arrow buttons are drawn with it; the level buttons
 		// later switch GUI.skin per slot.
 		GUI.skin = netralizeSkin;
@@ -176,7 +173,7 @@ public class MenuScript : MonoBehaviour {
 			
 		// ---------------------------------------- NAVIGATION --------
 		
-		if(page1==active)
+		if(page1)
 		{	
 			
 		if (GUI.Button(new Rect(	MarginLeftR,
@@ -216,7 +213,7 @@ public class MenuScript : MonoBehaviour {
 		}
 		}
 		
-		if(page2==active)
+		if(page2)
 		{	
 				
 		if (GUI.Button(new Rect(	MarginLeftR,
@@ -248,7 +245,7 @@ public class MenuScript : MonoBehaviour {
 		}
 		
 		
-		if(page3==active)
+		if(page3)
 		{	
 		if  (GUI.Button(new Rect(	MarginLeftL,
 									MarginTopL,
@@ -265,7 +262,7 @@ public class MenuScript : MonoBehaviour {
 		
 		// -------------------------------------- PAGE 1 ---------------------
 		
-		if(page1==active)
+		if(page1)
 		{	
 			
 			// LEVEL 1
@@ -525,7 +522,7 @@ public class MenuScript : MonoBehaviour {
 			
 		// ------------------------------------ PAGE 2 ------------------
 		
-		if(page2==active)
+		if(page2)
 		{	
 		
 		// Level 7
@@ -787,7 +784,7 @@ public class MenuScript : MonoBehaviour {
 		
 		// Page 3 uses only slots 1, 0, 2 and 3 for levels 13-16; there is no right arrow, so this
 		// is the last page.
-		if(page3==active)
+		if(page3)
 		{	
 		
 		// Level 13

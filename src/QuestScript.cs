@@ -44,7 +44,6 @@ public class QuestScript : MonoBehaviour
 
     public void OnGUI()
     {
-		bool enable =true;
     	GUI.skin = questSkin;
 		float  scalex = Screen.width / native_width;
         float  scaley = Screen.height / native_height;
@@ -53,7 +52,7 @@ public class QuestScript : MonoBehaviour
     	// While the box is shown, every frame freezes the player: motion, inventory, pause and
     	// controls are off, the collider is off and the body is kinematic, so the player cannot
     	// leave or press the gate.
-    	if(showGUI==enable)
+    	if(showGUI)
     	{
 			Player.GetComponent("PlayerCharacter").SendMessage("noMotion",SendMessageOptions.DontRequireReceiver);
 			Player.SendMessage("disableInv",SendMessageOptions.DontRequireReceiver);

@@ -26,8 +26,7 @@ public class kunci_indicator : MonoBehaviour
 		        float  scaley = Screen.height / native_height;
 		        GUI.matrix = Matrix4x4.TRS(new Vector3(0, 0, 0), Quaternion.identity, new Vector3(scalex, scaley, 1));
 				
-			bool by =true;
-				if(showEffect== by)
+				if(showEffect)
 				{
 				Vector3 point = Camera.main.camera.WorldToScreenPoint(PointPosition);
 				// The alpha falls from 1 when GetHitEffect is 50 to 0 when it is 57. Each popup
