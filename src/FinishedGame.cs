@@ -140,9 +140,9 @@ public class FinishedGame : MonoBehaviour {
 			
 			// Width and height include the margins, e.g. 10 + 266 = 276 wide with the defaults.
 			GUI.Box(new Rect(BoxMarginLeft,BoxMarginTop,BoxMarginLeft+BoxWidth, BoxMarginTop+BoxHeight), rank);
-			GUI.Label(new Rect(MarginLeft,MarginTop,MarginLeft+Width, MarginTop+Height), scoreUtamaText.ToString());
-			GUI.Label(new Rect(MarginLeft2,MarginTop2,MarginLeft2+Width, MarginTop2+Height), scoreWaktuText.ToString());
-			GUI.Label(new Rect(MarginLeft3,MarginTop3,MarginLeft3+Width, MarginTop3+Height), totalScoreText.ToString());
+			GUI.Label(new Rect(MarginLeft,MarginTop,MarginLeft+Width, MarginTop+Height), scoreUtamaText);
+			GUI.Label(new Rect(MarginLeft2,MarginTop2,MarginLeft2+Width, MarginTop2+Height), scoreWaktuText);
+			GUI.Label(new Rect(MarginLeft3,MarginTop3,MarginLeft3+Width, MarginTop3+Height), totalScoreText);
 			GUI.Label(new Rect(MarginLeft4,MarginTop4,MarginLeft4+Width, MarginTop4+Height), bestScore.ToString());
 			GUI.Label(new Rect(MarginLeft5,MarginTop5,MarginLeft5+Width, MarginTop5+Height), newText);
 			

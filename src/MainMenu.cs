@@ -94,7 +94,7 @@ public class MainMenu : MonoBehaviour {
 	/// restores the volume right after a reset.
 	/// </summary>
 	void Update(){
-		AudioListener.volume = hSliderValue / 1; 
+		AudioListener.volume = hSliderValue;
 		PlayerPrefs.SetFloat ("Volume", hSliderValue); //Needed to save slider position
 
 		//Trigger exit game, after scape button pressed

@@ -70,7 +70,7 @@ public class QuestScript : MonoBehaviour
 			
 			// The "jawab" button undoes each freeze step from above, then hides the box. Both
 			// coroutines are needed so the player is not pushed back into the gate at once.
-			if (GUI.Button(new Rect((float)(MarginLeft-870) , (float)(MarginTop-5) , (float)((MarginLeft-870) + Width+700) , (float)((MarginTop-5)  + Height+10) ),"jawab"))
+			if (GUI.Button(new Rect(MarginLeft-870, MarginTop-5, (MarginLeft-870) + Width+700, (MarginTop-5) + Height+10),"jawab"))
 			{
 				Player.GetComponent("GuiControl").SendMessage("controlOn",SendMessageOptions.DontRequireReceiver);
 				

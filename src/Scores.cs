@@ -136,7 +136,7 @@ public class Scores : MonoBehaviour {
 	        float scaley = Screen.height / native_height;
 	        GUI.matrix = Matrix4x4.TRS(new Vector3(0, 0, 0), Quaternion.identity, new Vector3(scalex, scaley, 1));
 	        GUI.skin= mySkin;
-	       GUI.Box(new Rect(frameMarginLeft,frameMarginTop,frameMarginLeft+frameWidth,frameMarginTop+frameHeight), scoreText.ToString());
+	       GUI.Box(new Rect(frameMarginLeft,frameMarginTop,frameMarginLeft+frameWidth,frameMarginTop+frameHeight), scoreText);
 	    }
 	    
 		

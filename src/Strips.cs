@@ -45,7 +45,7 @@ public class Strips : MonoBehaviour
 			
 			// The Rect's third and fourth values are the left and top sums, not the size. With the
 			// defaults the button is 455 wide and 506 tall.
-			if (GUI.Button(new Rect((float)(MarginLeft) , (float)(MarginTop ) , (float)((MarginLeft) + Width) , (float)((MarginTop ) + Height) ),"skip","custom_1"))
+			if (GUI.Button(new Rect(MarginLeft, MarginTop, MarginLeft + Width, MarginTop + Height),"skip","custom_1"))
 			
 				{
 				

@@ -28,7 +28,7 @@ public class kunci_indicator : MonoBehaviour
 				
 				if(showEffect)
 				{
-				Vector3 point = Camera.main.camera.WorldToScreenPoint(PointPosition);
+				Vector3 point = Camera.main.WorldToScreenPoint(PointPosition);
 				// The alpha falls from 1 when GetHitEffect is 50 to 0 when it is 57. Each popup
 				// starts it at 0, and at 30 units per second effectClose hides the label after 1 s,
 				// while it is still fully opaque.
@@ -38,7 +38,7 @@ public class kunci_indicator : MonoBehaviour
 				GUI.color = new Color(1,1,1,1- ((GetHitEffect -50)/7));
 				GUI.skin = PointSkin;
 				
-				GUI.Label(new Rect((float)((point.x) +10) ,(float)targY,(float)120,(float)120), comText);
+				GUI.Label(new Rect(point.x +10, targY, 120, 120), comText);
 				
 				// A new coroutine starts every GUI call while the effect is shown. The first one
 				// to finish hides the label; a new popup stops those left from the last one.

@@ -52,7 +52,7 @@ public void Start()
 
 public void Update()
 {
-	AudioListener.volume = (1f * hSliderValue / 1f);
+	AudioListener.volume = hSliderValue;
 	PlayerPrefs.SetFloat("Volume",hSliderValue);
 }
 
@@ -69,17 +69,17 @@ public void OnGUI()
 	
 		// "Ulangi" reloads the current scene. It does not reset timeScale here; Start does that on
 		// load.
-		if (GUI.Button(new Rect((float)(MarginLeft0-40) , (float)(MarginTop0-40) , (float)((MarginLeft0-40) + Width0-20) , (float)((MarginTop0-40)  + Height0+10) ),"Ulangi"))
+		if (GUI.Button(new Rect(MarginLeft0-40, MarginTop0-40, (MarginLeft0-40) + Width0-20, (MarginTop0-40) + Height0+10),"Ulangi"))
 			Application.LoadLevel(Application.loadedLevelName);
 			
-			if (GUI.Button(new Rect((float)(MarginLeft-40) , (float)(MarginTop-40) , (float)((MarginLeft-40) + Width-20) , (float)((MarginTop-40)  + Height+10) ),"Menu"))
+			if (GUI.Button(new Rect(MarginLeft-40, MarginTop-40, (MarginLeft-40) + Width-20, (MarginTop-40) + Height+10),"Menu"))
 			{
 			Debug.Log ("menu 1");
 			Time.timeScale = 1;
 			Application.LoadLevel("Menu");
 			}
 		
-			hSliderValue = GUI.HorizontalSlider(new Rect((float)(Margin2Left-40) , (float)(Margin2Top-40) , (float)((Margin2Left-40)  + Width2-20) , (float)((Margin2Top-40) + Height2+10)), hSliderValue, 0.0f, 1.0f,"horizontalslider","horizontalsliderthumb");
+			hSliderValue = GUI.HorizontalSlider(new Rect(Margin2Left-40, Margin2Top-40, (Margin2Left-40) + Width2-20, (Margin2Top-40) + Height2+10), hSliderValue, 0.0f, 1.0f,"horizontalslider","horizontalsliderthumb");
 		  
 			
 	
