@@ -25,17 +25,17 @@ public class Inventory : MonoBehaviour {
 		print("made it here");
 		Array tmp = new Array(Contents);
 		int count = 0;
-		bool test = false;
+		bool removed = false;
 		foreach(Transform _Object in tmp)
 		{  
 			if(_Object == Item )
 			{
 				Debug.Log(Item.name + " Has been removed from inventroy");
 				tmp.RemoveAt(count);  
-				test= true;
+				removed= true;
 			}
 			count ++;
-			if (test){
+			if (removed){
 				Contents = ((Transform[])(tmp.ToBuiltin(typeof(Transform))));
 				break;
 			}

@@ -1,5 +1,4 @@
 using UnityEngine;
-using setting = UnityEngine.PlayerPrefs;
 using System;
 
 /// <summary>
@@ -315,7 +314,7 @@ public class MainMenu : MonoBehaviour {
 				// DeleteAll runs after the volume is written, so the fresh 0.5 is wiped too. It is
 				// only restored because hSliderValue is set to 0.5 below and Update writes it back
 				// on the next frame.
-				setting.DeleteAll ();
+				PlayerPrefs.DeleteAll ();
 				hSliderValue = startVolume;
 				showVol = true;
 				showWarningDelete = false;
