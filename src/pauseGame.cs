@@ -13,9 +13,6 @@ public float native_width = 1280;
 public float native_height = 800;
 public GUISkin pauseSkin;
 
-/// <summary>
-/// Plays the particle effect only while showFlare is in effect.
-/// </summary>
 public static bool displayPause;
 
 
